@@ -319,6 +319,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 else if (d_installMode == 2)
                 {
                     N_CutHeadFilesStreams.CutHeadFilesStreams l_filesstreams = new N_CutHeadFilesStreams.CutHeadFilesStreams(d_fileList_parts, (int)d_headLength);
+                    filesstreams = l_filesstreams;
                     ex = new SevenZipExtractor(l_filesstreams, d_password);
                     filesCount = ex.FilesCount;
                     ex.Extracting += Ex_Extracting;
@@ -879,7 +880,6 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.Verb = "runas";
-                process.StartInfo.UseShellExecute = true;
                 process.Start();
                 process.StandardInput.WriteLine(realCmd + "&exit");
                 process.StandardInput.AutoFlush = true;
