@@ -66,9 +66,7 @@ namespace Installer.Tests
                 Wizard.Call(form, "InitializeUI_after");
                 MetroTextBox path = Wizard.Get<MetroTextBox>(form, "tb_path");
                 Assert.Equal(MemoryInfo.GetBiggestHardDisk() + ":\\PRIVATIX\\Game", path.Text);
-                path.Text = Path.Combine(Wizard.NewDir(), "游戏");
-                Wizard.Set(form, "canSelect", true);
-                Wizard.Get<MetroTabControl>(form, "tab").SelectedIndex = 2;
+                Wizard.ToFolderPage(form, Path.Combine(Wizard.NewDir(), "游戏"));
                 string[] dialogs = Wizard.Answering(form, DialogResult.OK, "", () => Wizard.Call(form, "bt_next_Click", null, EventArgs.Empty));
                 Assert.Equal(new[] { "非法路径" }, dialogs);
                 Assert.Equal(2, Wizard.Get<MetroTabControl>(form, "tab").SelectedIndex);
