@@ -792,7 +792,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     ShortCut.CreateShortCut(
                         Path.FormatPath(desktopPath) + d_shortCuts_pack[i].name + ".lnk",
                         extract_to + l_target,
-                        Path.CutEnd(Path.GetDictionary(extract_to + d_shortCuts_pack[i].target)),
+                        Path.CutEnd(Path.GetDictionary(extract_to + l_target)),
                         +1,
                         d_shortCuts_pack[i].description,
                         l_arg,
@@ -955,32 +955,32 @@ namespace 安装包主程序.Net_Framework_4._5._2
             {
                 if (l_space < 1024 * 1024)
                 {
-                    strSpace = ((double)l_space / 1024).ToString();
+                    strSpace = ((double)l_space / 1024).ToString("F6");
                     strSpace = strSpace.Substring(0, strSpace.IndexOf('.') + 3) + " KB";
                 }
                 else if (l_space < 1024 * 1024 * 1024)
                 {
-                    strSpace = ((double)l_space / (1024 * 1024)).ToString();
+                    strSpace = ((double)l_space / (1024 * 1024)).ToString("F6");
                     strSpace = strSpace.Substring(0, strSpace.IndexOf('.') + 3) + " MB";
                 }
                 else
                 {
-                    strSpace = ((double)l_space / (1024 * 1024 * 1024)).ToString();
+                    strSpace = ((double)l_space / (1024 * 1024 * 1024)).ToString("F6");
                     strSpace = strSpace.Substring(0, strSpace.IndexOf('.') + 3) + " GB";
                 }
                 if (l_freeSpace < 1024 * 1024)
                 {
-                    strFreeSpace = ((double)l_freeSpace / 1024).ToString();
+                    strFreeSpace = ((double)l_freeSpace / 1024).ToString("F6");
                     strFreeSpace = strFreeSpace.Substring(0, strFreeSpace.IndexOf('.') + 3) + " KB";
                 }
                 else if (l_freeSpace < 1024 * 1024 * 1024)
                 {
-                    strFreeSpace = ((double)l_freeSpace / (1024 * 1024)).ToString();
+                    strFreeSpace = ((double)l_freeSpace / (1024 * 1024)).ToString("F6");
                     strFreeSpace = strFreeSpace.Substring(0, strFreeSpace.IndexOf('.') + 3) + "MB";
                 }
                 else
                 {
-                    strFreeSpace = ((double)l_freeSpace / (1024 * 1024 * 1024)).ToString();
+                    strFreeSpace = ((double)l_freeSpace / (1024 * 1024 * 1024)).ToString("F6");
                     strFreeSpace = strFreeSpace.Substring(0, strFreeSpace.IndexOf('.') + 3) + "GB";
                 }
             }

@@ -118,6 +118,11 @@ namespace Installer.Tests
                 Wizard.Get<MetroTextBox>(form, "tb_path").Text = target;
                 Wizard.Call(form, "Start_install");
                 Wizard.PumpUntil(() => Wizard.Get<MetroButton>(form, "bt_next").Text == "完成");
+                //完成后分卷文件已关闭
+                foreach (string part in Directory.GetFiles(package, "*.part*"))
+                {
+                    new FileStream(part, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+                }
             });
             Wizard.AssertSameFiles(source, target);
         }
