@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Application = System.Windows.Forms.Application;
-using Path = 安装包主程序.Net_Framework_4._5._2.TextHelper;
 using Registry = Microsoft.Win32.Registry;
 using SevenZip;
 using System.Reflection;
@@ -445,7 +444,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
             l_fb.ShowDialog();
             if (l_fb.SelectedPath != "")
             {
-                if (d_disableCN == "true" && Path.WordsIScn(l_fb.SelectedPath))
+                if (d_disableCN == "true" && TextHelper.WordsIScn(l_fb.SelectedPath))
                 {
                     MessageBox.Show("不支持中文路径，请重新选择", "非法路径", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -506,7 +505,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
             }
             else if (tab.SelectedIndex == 2)
             {
-                if (d_disableCN == "true" && Path.WordsIScn(tb_path.Text))
+                if (d_disableCN == "true" && TextHelper.WordsIScn(tb_path.Text))
                 {
                     MessageBox.Show("不支持中文路径，请重新选择", "非法路径", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -580,7 +579,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 }
                 allow_install = true;
                 start_install = true;
-                extract_to = Path.FormatPath(tb_path.Text);
+                extract_to = TextHelper.FormatPath(tb_path.Text);
                 if (d_installMode == 1)
                 {
                     Task.Run(() =>
@@ -754,9 +753,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
             if (d_createShortCut == "true")
             {
                 ShortCut.CreateShortCut(
-                        Path.FormatPath(desktopPath) + d_shortCutName + ".lnk",
+                        TextHelper.FormatPath(desktopPath) + d_shortCutName + ".lnk",
                         extract_to + d_mainPath,
-                        Path.CutEnd(Path.GetDictionary(extract_to + d_mainPath)),
+                        TextHelper.CutEnd(TextHelper.GetDictionary(extract_to + d_mainPath)),
                         +1,
                         d_shortCutName,
                         "",
@@ -782,7 +781,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     else if (l_SplitTarget.Length == 2)
                     {
                         l_target = l_SplitTarget[0];
-                        l_arg = Path.SwitchArg(l_SplitTarget[1]);
+                        l_arg = TextHelper.SwitchArg(l_SplitTarget[1]);
                     }
                     else
                     {
@@ -790,9 +789,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                         Environment.Exit(0);
                     }
                     ShortCut.CreateShortCut(
-                        Path.FormatPath(desktopPath) + d_shortCuts_pack[i].name + ".lnk",
+                        TextHelper.FormatPath(desktopPath) + d_shortCuts_pack[i].name + ".lnk",
                         extract_to + l_target,
-                        Path.CutEnd(Path.GetDictionary(extract_to + l_target)),
+                        TextHelper.CutEnd(TextHelper.GetDictionary(extract_to + l_target)),
                         +1,
                         d_shortCuts_pack[i].description,
                         l_arg,
@@ -870,7 +869,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 {
                     path = tb_path.Text;
                 }));
-                string realCmd = cmd.Substring(4, cmd.Length - 4).Replace("#InstallPath#", Path.CutEnd(path));
+                string realCmd = cmd.Substring(4, cmd.Length - 4).Replace("#InstallPath#", TextHelper.CutEnd(path));
                 AddDebug("RealCmd:" + realCmd);
                 Process process = new Process();
                 process.StartInfo.FileName = "cmd.exe";
@@ -927,7 +926,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                         l_arg = l_tp_s[1];
                         ProcessStartInfo l_startInfo = new ProcessStartInfo();
                         l_startInfo.FileName = extract_to + l_path;
-                        l_startInfo.Arguments = Path.SwitchArg(l_arg);
+                        l_startInfo.Arguments = TextHelper.SwitchArg(l_arg);
                         l_startInfo.WorkingDirectory = extract_to;
                         if (l_path.Substring(l_path.Length - 3, 3).ToLower() == "exe")
                         {
