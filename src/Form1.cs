@@ -755,7 +755,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 ShortCut.CreateShortCut(
                         TextHelper.FormatPath(desktopPath) + d_shortCutName + ".lnk",
                         extract_to + d_mainPath,
-                        TextHelper.CutEnd(TextHelper.GetDictionary(extract_to + d_mainPath)),
+                        TextHelper.CutEnd(TextHelper.GetDirectory(extract_to + d_mainPath)),
                         +1,
                         d_shortCutName,
                         "",
@@ -791,7 +791,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     ShortCut.CreateShortCut(
                         TextHelper.FormatPath(desktopPath) + d_shortCuts_pack[i].name + ".lnk",
                         extract_to + l_target,
-                        TextHelper.CutEnd(TextHelper.GetDictionary(extract_to + l_target)),
+                        TextHelper.CutEnd(TextHelper.GetDirectory(extract_to + l_target)),
                         +1,
                         d_shortCuts_pack[i].description,
                         l_arg,

@@ -25,7 +25,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
         }
 
         //文件所在目录，含最后的分隔符
-        public static string GetDictionary(string path)
+        public static string GetDirectory(string path)
         {
             return path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
         }

@@ -224,7 +224,7 @@ namespace Installer.Tests
             Assert.Equal("a/", TextHelper.FormatPath("a/"));
             Assert.Equal("c:\\x", TextHelper.CutEnd("c:\\x\\"));
             Assert.Equal("/x", TextHelper.CutEnd("/x"));
-            Assert.Equal("/x/b\\", TextHelper.GetDictionary("/x/b\\c.exe"));
+            Assert.Equal("/x/b\\", TextHelper.GetDirectory("/x/b\\c.exe"));
             Assert.Equal("-a:1 -b:2", TextHelper.SwitchArg("-a;1 -b;2"));
             Assert.True(TextHelper.WordsIScn("D:\\游戏"));
             Assert.False(TextHelper.WordsIScn("D:\\Games"));
