@@ -119,27 +119,27 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 {
                     return;
                 }
-                Assembly Assembly = System.Reflection.Assembly.GetExecutingAssembly();
+                Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                 tempPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\AppData\\Local\\Temp";
                 libPath = tempPath + "\\launch_7z32_insCore.dll";
                 if (File.Exists(libPath))
                 {
                     return;
                 }
-                System.IO.BufferedStream BufferedStream = new System.IO.BufferedStream(Assembly.GetManifestResourceStream(@"安装包主程序.Net_Framework_4._5._2._7zLib.7z.dll"));
+                System.IO.BufferedStream bufferedStream = new System.IO.BufferedStream(assembly.GetManifestResourceStream(@"安装包主程序.Net_Framework_4._5._2._7zLib.7z.dll"));
                 FileStream fs = new FileStream(libPath, FileMode.Create);
                 byte[] buffer = new byte[4096];
                 int readLength = 0;
-                while ((readLength = BufferedStream.Read(buffer, 0, buffer.Length)) > 0)
+                while ((readLength = bufferedStream.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     fs.Write(buffer, 0, readLength);
                 }
-                BufferedStream.Close();
+                bufferedStream.Close();
                 fs.Close();
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_InitLib", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_InitLib", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
         }
@@ -150,15 +150,15 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 MyCore.InstallData l_installData = null;
                 long l_data = 0;
                 //环境自身判断
-                string l_na0 = Application.ExecutablePath;
-                string l_naa = Environment.CurrentDirectory + "\\InstallData.bin";
-                if (File.Exists(l_naa))
+                string l_exePath = Application.ExecutablePath;
+                string l_dataPath = Environment.CurrentDirectory + "\\InstallData.bin";
+                if (File.Exists(l_dataPath))
                 {
-                    l_installData = new MyCore.InstallData(l_naa);
+                    l_installData = new MyCore.InstallData(l_dataPath);
                 }
                 else
                 {
-                    l_installData = new MyCore.InstallData(l_na0);
+                    l_installData = new MyCore.InstallData(l_exePath);
                 }
 
                 d_installMode = l_installData.GetNextBytes_Size();
@@ -245,26 +245,26 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     {
                         d_cmds_visible = new cmdPack[visibleLength];
                     }
-                    int index0 = 0;
-                    int index1 = 0;
+                    int heidenIndex = 0;
+                    int visibleIndex = 0;
 
                     for (int i = 0; i < d_cmds.Length; i++)
                     {
                         if (d_cmds[i].visible != "true")
                         {
-                            d_cmds_heiden[index0].title = d_cmds[i].title;
-                            d_cmds_heiden[index0].cmd = d_cmds[i].cmd;
-                            d_cmds_heiden[index0].visible = d_cmds[i].visible;
-                            d_cmds_heiden[index0].choosed = d_cmds[i].choosed;
-                            index0++;
+                            d_cmds_heiden[heidenIndex].title = d_cmds[i].title;
+                            d_cmds_heiden[heidenIndex].cmd = d_cmds[i].cmd;
+                            d_cmds_heiden[heidenIndex].visible = d_cmds[i].visible;
+                            d_cmds_heiden[heidenIndex].choosed = d_cmds[i].choosed;
+                            heidenIndex++;
                         }
                         else
                         {
-                            d_cmds_visible[index1].title = d_cmds[i].title;
-                            d_cmds_visible[index1].cmd = d_cmds[i].cmd;
-                            d_cmds_visible[index1].visible = d_cmds[i].visible;
-                            d_cmds_visible[index1].choosed = d_cmds[i].choosed;
-                            index1++;
+                            d_cmds_visible[visibleIndex].title = d_cmds[i].title;
+                            d_cmds_visible[visibleIndex].cmd = d_cmds[i].cmd;
+                            d_cmds_visible[visibleIndex].visible = d_cmds[i].visible;
+                            d_cmds_visible[visibleIndex].choosed = d_cmds[i].choosed;
+                            visibleIndex++;
                         }
                     }
 
@@ -287,9 +287,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     }
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_ReadInstallData", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_ReadInstallData", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
         }
@@ -332,9 +332,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     }
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_InitInstallCom", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_InitInstallCom", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
         }
@@ -351,10 +351,10 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 Text = d_gameName + " - 安装向导";
                 if (d_cmds_visible != null)
                 {
-                    int MinWidth = 0;
-                    int MaxWidth = 0;
-                    int MinHeight = 0;
-                    int MinHeight_2 = 0;
+                    int left = 0;
+                    int averageWidth = 0;
+                    int rowHeight = 0;
+                    int top = 0;
                     checkboxs = new MetroFramework.Controls.MetroCheckBox[d_cmds_visible.Length];
                     metroPanel1.SuspendLayout();
                     for (int i = 0; i < d_cmds_visible.Length; i++)
@@ -377,23 +377,23 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     }
                     for (int i = 0; i < checkboxs.Length; i++)
                     {
-                        MaxWidth += checkboxs[i].Size.Width;
+                        averageWidth += checkboxs[i].Size.Width;
                     }
-                    MaxWidth /= checkboxs.Length;
-                    MinHeight = 150 / checkboxs.Length;
-                    MinWidth = (470 - MaxWidth) / 2 + 5;
-                    MinHeight_2 = (MinHeight - 15) / 2;
+                    averageWidth /= checkboxs.Length;
+                    rowHeight = 150 / checkboxs.Length;
+                    left = (470 - averageWidth) / 2 + 5;
+                    top = (rowHeight - 15) / 2;
                     for (int i = 0; i < checkboxs.Length; i++)
                     {
-                        checkboxs[i].Location = new System.Drawing.Point(MinWidth, i * MinHeight + MinHeight_2);
+                        checkboxs[i].Location = new System.Drawing.Point(left, i * rowHeight + top);
                     }
                     metroPanel1.ResumeLayout();
                     metroPanel1.PerformLayout();
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_SetInstallData", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_SetInstallData", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
         }
@@ -420,10 +420,10 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     MessageBox.Show("检测到你电脑上最大的剩余硬盘分区容量不足以将内容完整安装，建议清理磁盘空间以腾出空间来安装", "温馨提示：", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
 
-                if (ex8.Message == "设备未就绪。")
+                if (e.Message == "设备未就绪。")
                 {
                     if (MessageBox.Show("检测到未准备就绪的设备，是否继续？", "高危警告：", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     {
@@ -432,7 +432,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 }
                 else
                 {
-                    MessageBox.Show(ex8.Message, "Error_InitializeUI_after", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(e.Message, "Error_InitializeUI_after", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -599,9 +599,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     ex.BeginExtractArchive(extract_to);
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_Start_install", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_Start_install", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
 
@@ -921,9 +921,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     }
                     else
                     {
-                        string[] l_tp_s = l_realPath.Split(':');
-                        l_path = l_tp_s[0];
-                        l_arg = l_tp_s[1];
+                        string[] l_splitPath = l_realPath.Split(':');
+                        l_path = l_splitPath[0];
+                        l_arg = l_splitPath[1];
                         ProcessStartInfo l_startInfo = new ProcessStartInfo();
                         l_startInfo.FileName = extract_to + l_path;
                         l_startInfo.Arguments = TextHelper.SwitchArg(l_arg);
@@ -983,9 +983,9 @@ namespace 安装包主程序.Net_Framework_4._5._2
                     strFreeSpace = strFreeSpace.Substring(0, strFreeSpace.IndexOf('.') + 3) + "GB";
                 }
             }
-            catch (Exception ex8)
+            catch (Exception e)
             {
-                MessageBox.Show(ex8.Message, "Error_RefereshDisk", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error_RefereshDisk", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(0);
             }
 
