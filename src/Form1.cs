@@ -317,9 +317,8 @@ namespace 安装包主程序.Net_Framework_4._5._2
                 }
                 else if (d_installMode == 2)
                 {
-                    N_CutHeadFilesStreams.CutHeadFilesStreams l_filesstreams = new N_CutHeadFilesStreams.CutHeadFilesStreams(d_fileList_parts, (int)d_headLength);
-                    filesstreams = l_filesstreams;
-                    ex = new SevenZipExtractor(l_filesstreams, d_password);
+                    filesstreams = new N_CutHeadFilesStreams.CutHeadFilesStreams(d_fileList_parts, (int)d_headLength);
+                    ex = new SevenZipExtractor(filesstreams, d_password);
                     filesCount = ex.FilesCount;
                     ex.Extracting += Ex_Extracting;
                     ex.FileExists += Ex_FileExists;
@@ -756,7 +755,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                         TextHelper.FormatPath(desktopPath) + d_shortCutName + ".lnk",
                         extract_to + d_mainPath,
                         TextHelper.CutEnd(TextHelper.GetDirectory(extract_to + d_mainPath)),
-                        +1,
+                        1,
                         d_shortCutName,
                         "",
                         ""
@@ -792,7 +791,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
                         TextHelper.FormatPath(desktopPath) + d_shortCuts_pack[i].name + ".lnk",
                         extract_to + l_target,
                         TextHelper.CutEnd(TextHelper.GetDirectory(extract_to + l_target)),
-                        +1,
+                        1,
                         d_shortCuts_pack[i].description,
                         l_arg,
                         ""
@@ -851,7 +850,7 @@ namespace 安装包主程序.Net_Framework_4._5._2
         private void runCmd(string cmd)
         {
             ClearDebug();
-            string actType = (cmd.Substring(0, 3));
+            string actType = cmd.Substring(0, 3);
             #region http
             if (actType == "htt" || actType == "Htt" || actType == "HTT")
             {
@@ -892,11 +891,11 @@ namespace 安装包主程序.Net_Framework_4._5._2
             #region open
             else if (actType == "ope")
             {
-                if ((cmd.Substring(0, 4)) == "open")
+                if (cmd.Substring(0, 4) == "open")
                 {
                     string l_realPath = cmd.Substring(5, cmd.Length - 5);
                     bool l_isgm = false;
-                    if ((cmd.Substring(0, 6)) == "opengm")
+                    if (cmd.Substring(0, 6) == "opengm")
                     {
                         l_realPath = cmd.Substring(7, cmd.Length - 7);
                         l_isgm = true;
